@@ -8,6 +8,7 @@ namespace pac_i8028UNet
     public static class pac8028U
     {
         const short NoModule = -1;
+        const short RangeError = -2;
         const short WDTTimeoutError = -7;
         // Block 0 of the FRAM: bytes 0-5 are settings, then three bytes a channel
         // (range code, chip data high byte, low byte) from each of these addresses.
@@ -48,6 +49,11 @@ namespace pac_i8028UNet
             return f;
         }
 
+        static bool IsRange(short range)
+        {
+            return range >= 0 && range < rangeLow.Length;
+        }
+
         static short ToChipData(short range, float value)
         {
             float low = rangeLow[range], high = rangeHigh[range];
@@ -65,6 +71,8 @@ namespace pac_i8028UNet
             byte[,] f = Module(slot);
             if (f == null)
                 return NoModule;
+            if (!IsRange(range))
+                return RangeError;
             f[0, address + ch * 3] = (byte)range;
             f[0, address + ch * 3 + 1] = (byte)(chipData >> 8);
             f[0, address + ch * 3 + 2] = (byte)chipData;
@@ -112,6 +120,8 @@ namespace pac_i8028UNet
         {
             if (Module(slot) == null)
                 return NoModule;
+            if (!IsRange(range))
+                return RangeError;
             // the stand-in's calibration: a pair of its own for each channel and range
             gain = (ushort)(32000 + ch * 100 + range * 10);
             offset = (short)(range * 8 + ch - 20);
@@ -149,13 +159,15 @@ namespace pac_i8028UNet
                 return NoModule;
             if (timedOut[slot] && f[0, WDTOverwrite] == 0)
                 return WDTTimeoutError;
+            if (!IsRange(range))
+                return RangeError;
             f[0, OutputStatus] = NormalOutput;
             return Store(slot, OutputValue, ch, range, chipData);
         }
 
         public static short WriteAO(short slot, short ch, short range, float value)
         {
-            return WriteAOHex(slot, ch, range, ToChipData(range, value));
+            return IsRange(range) ? WriteAOHex(slot, ch, range, ToChipData(range, value)) : RangeError;
         }
 
         public static short ReadAOHex(short slot, short ch, ref short range, ref short chipData)
@@ -175,7 +187,7 @@ namespace pac_i8028UNet
 
         public static short WritePowerOn_AO(short slot, int ch, short range, float value)
         {
-            return Store(slot, PowerOnValue, ch, range, ToChipData(range, value));
+            return IsRange(range) ? Store(slot, PowerOnValue, ch, range, ToChipData(range, value)) : RangeError;
         }
 
         public static short ReadPowerOnHex_AO(short slot, short ch, ref short range, ref short chipData)
@@ -195,7 +207,7 @@ namespace pac_i8028UNet
 
         public static short WriteSafe_AO(short slot, int ch, short range, float value)
         {
-            return Store(slot, SafeValue, ch, range, ToChipData(range, value));
+            return IsRange(range) ? Store(slot, SafeValue, ch, range, ToChipData(range, value)) : RangeError;
         }
 
         public static short ReadSafeHex_AO(short slot, short ch, ref short range, ref short chipData)
