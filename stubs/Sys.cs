@@ -1,7 +1,6 @@
 // Stand-in for the PAC controller's OS watchdog (PACNET.Sys.WDT, the hardware maker's library,
-// which can't be had here). It keeps the watchdog's state and writes each enable and disable to
-// the console; the real one resets the controller when it is not refreshed in time, this one
-// does not.
+// which can't be had here). It writes each enable and disable to the console; the real one
+// resets the controller when it is not refreshed in time, this one does not.
 using System;
 
 namespace PACNET
@@ -10,12 +9,9 @@ namespace PACNET
     {
         public static class WDT
         {
-            static uint timeout;    // seconds, 0 while disabled
-
             public static void EnableWatchDog(int number, uint seconds)
             {
-                timeout = seconds;
-                Console.WriteLine("OS WDT " + number + " enabled, timeout " + timeout + " s");
+                Console.WriteLine("OS WDT " + number + " enabled, timeout " + seconds + " s");
             }
 
             public static void RefreshWatchDog(int number)
@@ -25,7 +21,6 @@ namespace PACNET
 
             public static void DisableWatchDog(int number)
             {
-                timeout = 0;
                 Console.WriteLine("OS WDT " + number + " disabled");
             }
         }

@@ -159,10 +159,10 @@ namespace pac_i8028UNet
                 return NoModule;
             if (timedOut[slot] && f[0, WDTOverwrite] == 0)
                 return WDTTimeoutError;
-            if (!IsRange(range))
-                return RangeError;
-            f[0, OutputStatus] = NormalOutput;
-            return Store(slot, OutputValue, ch, range, chipData);
+            short ret = Store(slot, OutputValue, ch, range, chipData);
+            if (ret == 0)
+                f[0, OutputStatus] = NormalOutput;
+            return ret;
         }
 
         public static short WriteAO(short slot, short ch, short range, float value)
