@@ -150,6 +150,7 @@ namespace LANNOTRA
         private short[] refGain = new short[8];
         private bool useHex = false;
         private int preFormat = -1;
+        private short preOutputStatus = -1;
         private bool activated = false;
         private short[] preChDAGain = { -1, -1, -1, -1, -1, -1, -1, -1 };
         private short[] preChPowerGain = { -1, -1, -1, -1, -1, -1, -1, -1 };
@@ -1671,9 +1672,12 @@ namespace LANNOTRA
                     break;
                 case 2:
                     this.Text = "Last Output Status as Safe Value (WDT Timeout) ";
-                    ReadInitOutput();
-                    ReadBack();
-                    LoadWDT();
+                    if (preOutputStatus != 2)
+                    {
+                        ReadInitOutput();
+                        ReadBack();
+                        LoadWDT();
+                    }
                     sbar.Text = "WDT Timeout ";
                     Application.DoEvents();
                     break;
@@ -1683,6 +1687,7 @@ namespace LANNOTRA
                         + System.DateTime.Now.ToShortTimeString();
                     break;
             }
+            preOutputStatus = outputstatus;
 
         }
         private void ReadInitOutput()
@@ -1846,7 +1851,11 @@ namespace LANNOTRA
             else
                 overwrite = 0;
             ckHostOK.Checked = true;
-            wdtCounter = Convert.ToUInt32(txtWDTTimeout.Text);
+            if (!UInt32.TryParse(txtWDTTimeout.Text, out wdtCounter))
+            {
+                MessageBox.Show("Timeout Error " + txtWDTTimeout.Text);
+                return;
+            }
             pac_i8028UNet.pac8028U.SetModuleWDTConfig(slotIndex,
                 start, wdtCounter, overwrite);
             wdtUpdated = false;
@@ -1864,7 +1873,11 @@ namespace LANNOTRA
             else
                 overwrite = 0;
             ckHostOK.Checked = true;
-            wdtCounter = Convert.ToUInt32(txtWDTTimeout.Text);
+            if (!UInt32.TryParse(txtWDTTimeout.Text, out wdtCounter))
+            {
+                MessageBox.Show("Timeout Error " + txtWDTTimeout.Text);
+                return;
+            }
             pac_i8028UNet.pac8028U.SetModuleWDTConfig(slotIndex,
                 start, wdtCounter, overwrite);
             wdtUpdated = false;
@@ -1923,15 +1936,23 @@ namespace LANNOTRA
             for (ch = 0; ch < gIO.module.aoCh; ch++)
             {
                 gain = cboDAGain[ch].SelectedIndex;
-                if (useHex)
+                try
                 {
-                    ChipData = Convert.ToInt16(txtDA[ch].Text, 16);
-                    pac_i8028UNet.pac8028U.WritePowerOnHex_AO(slotIndex, ch, (short)gain, ChipData);
+                    if (useHex)
+                    {
+                        ChipData = Convert.ToInt16(txtDA[ch].Text, 16);
+                        pac_i8028UNet.pac8028U.WritePowerOnHex_AO(slotIndex, ch, (short)gain, ChipData);
+                    }
+                    else
+                    {
+                        dacV = Convert.ToSingle(txtDA[ch].Text, Var.provider);
+                        pac_i8028UNet.pac8028U.WritePowerOn_AO(slotIndex, ch, (short)gain, dacV);
+                    }
                 }
-                else
+                catch (Exception err)
                 {
-                    dacV = Convert.ToSingle(txtDA[ch].Text, Var.provider);
-                    pac_i8028UNet.pac8028U.WritePowerOn_AO(slotIndex, ch, (short)gain, dacV);
+                    MessageBox.Show("Output Value Error CH" + ch.ToString() + " " + err.Message);
+                    return;
                 }
                 preChPowerGain[ch] = (short)gain;
             }
@@ -1952,15 +1973,23 @@ namespace LANNOTRA
             short ChipData = 0;
             float dacV = 0;
             gain = (short)cboDAGain[chIndex].SelectedIndex;
-            if (useHex)
+            try
             {
-                ChipData = Convert.ToInt16(txtDA[chIndex].Text, 16);
-                ret = pac_i8028UNet.pac8028U.WriteAOHex(slotIndex, chIndex, gain, ChipData);
+                if (useHex)
+                {
+                    ChipData = Convert.ToInt16(txtDA[chIndex].Text, 16);
+                    ret = pac_i8028UNet.pac8028U.WriteAOHex(slotIndex, chIndex, gain, ChipData);
+                }
+                else
+                {
+                    dacV = Convert.ToSingle(txtDA[chIndex].Text, Var.provider);
+                    ret = pac_i8028UNet.pac8028U.WriteAO(slotIndex, chIndex, gain, dacV);
+                }
             }
-            else
+            catch (Exception err)
             {
-                dacV = Convert.ToSingle(txtDA[chIndex].Text, Var.provider);
-                ret = pac_i8028UNet.pac8028U.WriteAO(slotIndex, chIndex, gain, dacV);
+                MessageBox.Show("Output Value Error CH" + chIndex.ToString() + " " + err.Message);
+                return;
             }
             if (ret == -7)
             {
@@ -1980,15 +2009,23 @@ namespace LANNOTRA
             for (ch = 0; ch < gIO.module.aoCh; ch++)
             {
                 gain = cboDAGain[ch].SelectedIndex;
-                if (useHex)
+                try
                 {
-                    ChipData = Convert.ToInt16(txtDA[ch].Text, 16);
-                    pac_i8028UNet.pac8028U.WriteSafeHex_AO(slotIndex, ch, (short)gain, ChipData);
+                    if (useHex)
+                    {
+                        ChipData = Convert.ToInt16(txtDA[ch].Text, 16);
+                        pac_i8028UNet.pac8028U.WriteSafeHex_AO(slotIndex, ch, (short)gain, ChipData);
+                    }
+                    else
+                    {
+                        dacV = Convert.ToSingle(txtDA[ch].Text, Var.provider);
+                        pac_i8028UNet.pac8028U.WriteSafe_AO(slotIndex, ch, (short)gain, dacV);
+                    }
                 }
-                else
+                catch (Exception err)
                 {
-                    dacV = Convert.ToSingle(txtDA[ch].Text, Var.provider);
-                    pac_i8028UNet.pac8028U.WriteSafe_AO(slotIndex, ch, (short)gain, dacV);
+                    MessageBox.Show("Output Value Error CH" + ch.ToString() + " " + err.Message);
+                    return;
                 }
                 preChSafeGain[ch] = (short)gain;
             }
@@ -2262,7 +2299,13 @@ namespace LANNOTRA
 
         private void btnOSWDT_Click(object sender, System.EventArgs e)
         {
-            PACNET.Sys.WDT.EnableWatchDog(1, Convert.ToUInt32(txtOSTimeout.Text));
+            uint osTimeout;
+            if (!UInt32.TryParse(txtOSTimeout.Text, out osTimeout))
+            {
+                MessageBox.Show("Timeout Error " + txtOSTimeout.Text);
+                return;
+            }
+            PACNET.Sys.WDT.EnableWatchDog(1, osTimeout);
         }
 
         private void btnDisOSWDT_Click(object sender, System.EventArgs e)

@@ -71,6 +71,26 @@ namespace I9028W.Tests
             button.PerformClick();
         }
 
+        // Presses a button that should answer with a message box, closes the box and returns its
+        // text (Mono's message box is a form that keeps it in msgbox_text).
+        static string Refused(Form form, string name)
+        {
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            Press(form, name);
+            timer.Dispose();
+            return message;
+        }
+
         static string ConsoleOf(Action action)
         {
             TextWriter console = System.Console.Out;
@@ -157,6 +177,15 @@ namespace I9028W.Tests
                 Assert.Equal("02.500", Text(form, "lbReadBack1"));
                 Assert.Equal(3, Find<ComboBox>(form, "cboDAGain0").SelectedIndex);
                 Assert.StartsWith("Last Output Status as Noraml AO", form.Text);
+
+                Type(form, "txtDA1", "2.5x");
+                Assert.StartsWith("Output Value Error CH1 ", Refused(form, "btnDA1"));
+                Choose(form, "cboFormat", 1);
+                Pass(form);
+                Type(form, "txtDA0", "10000");
+                Assert.StartsWith("Output Value Error CH0 ", Refused(form, "btnDA0"));
+                Pass(form);
+                Assert.Equal("4999", Text(form, "lbReadBack0"));
             }
         }
 
@@ -177,6 +206,11 @@ namespace I9028W.Tests
                 Assert.Equal("07.500", Text(form, "lbReadBack0"));
                 Assert.Equal("12.000", Text(form, "lbReadBack7"));
                 Assert.Equal(4, Find<ComboBox>(form, "cboDAGain7").SelectedIndex);
+
+                Type(form, "txtDA0", "");
+                Assert.StartsWith("Output Value Error CH0 ", Refused(form, "btnPowerOn"));
+                Pass(form);
+                Assert.Equal("07.500", Text(form, "lbReadBack0"));
             }
         }
 
@@ -192,6 +226,11 @@ namespace I9028W.Tests
                 Pass(form);
 
                 Assert.Equal("Safe Value", Text(form, "lbReadBack"));
+                Assert.Equal("-01.250", Text(form, "lbReadBack0"));
+
+                Type(form, "txtDA0", "1.2.5");
+                Assert.StartsWith("Output Value Error CH0 ", Refused(form, "btnSafeValue"));
+                Pass(form);
                 Assert.Equal("-01.250", Text(form, "lbReadBack0"));
             }
         }
@@ -240,6 +279,17 @@ namespace I9028W.Tests
                 Assert.True(Find<CheckBox>(form, "ckEnWDT").Checked);
                 // a write now would end in "WDT Timeout , can not overwrite output data"
                 Assert.Equal(-7, pac8028U.WriteAO(6, 0, 0, 4));
+
+                // what the user types while the timeout lasts stays, also once the WDT is disabled
+                Type(form, "txtDA0", "3");
+                Type(form, "txtWDTTimeout", "5");
+                Pass(form);
+                Assert.Equal("3", Text(form, "txtDA0"));
+                Assert.Equal("5", Text(form, "txtWDTTimeout"));
+                Press(form, "btnDisModuleWDT");
+                Type(form, "txtDA0", "2");
+                Pass(form);
+                Assert.Equal("2", Text(form, "txtDA0"));
             }
         }
 
@@ -271,6 +321,10 @@ namespace I9028W.Tests
                     Pass(form);
                 }
                 Assert.Equal("WDT OK", Find<StatusBar>(form, "sbar").Text);
+                Type(form, "txtWDTTimeout", "x");
+                Assert.Equal("Timeout Error x", Refused(form, "btnDisModuleWDT"));
+                Assert.Equal("Timeout Error x", Refused(form, "btnEnModuleWDT"));
+                Type(form, "txtWDTTimeout", "1");
                 Press(form, "btnDisModuleWDT");
                 Assert.False(Find<CheckBox>(form, "ckEnWDT").Checked);
             }
@@ -289,6 +343,9 @@ namespace I9028W.Tests
                 });
                 Assert.Contains("OS WDT 1 enabled, timeout 5 s", output);
                 Assert.Contains("OS WDT 1 disabled", output);
+
+                Type(form, "txtOSTimeout", "");
+                Assert.Equal("", ConsoleOf(() => Assert.Equal("Timeout Error ", Refused(form, "btnOSWDT"))));
             }
         }
 
