@@ -1567,11 +1567,9 @@ namespace LANNOTRA
             Label[] lbOV = { lbOV0, lbOV1, lbOV2, lbOV3, lbOC0, lbOC1, lbOC2, lbOC3 };
             Label[] lbGain = { lbGain0, lbGain1, lbGain2, lbGain3, lbGain4, lbGain5, lbGain6, lbGain7 };
             Label[] lbOffset = { lbOffset0, lbOffset1, lbOffset2, lbOffset3, lbOffset4, lbOffset5, lbOffset6, lbOffset7 };
-            short ret2, ChipData, i;
-            short powerup;
+            short ret2;
             slotIndex = slot;
             txtSlot.Text = slot.ToString();
-            version = 0;
             ret2 = 0;
 
             ret = pac_i8028UNet.pac8028U.Init(slot);
@@ -1633,18 +1631,6 @@ namespace LANNOTRA
         private void RunMonitor()
         {
             //-------------------- Main Loop ---------------
-            short ChipData = 0;
-            TextBox[] txtDA = { txtDA0, txtDA1, txtDA2, txtDA3, txtDA4, txtDA5, txtDA6, txtDA7 };
-            Label[] lbReadBack ={lbReadBack0,lbReadBack1,lbReadBack2,lbReadBack3,
-                                    lbReadBack4,lbReadBack5,lbReadBack6,lbReadBack7};
-            ComboBox[] cboDAGain = { cboDAGain0, cboDAGain1, cboDAGain2, cboDAGain3 
-                                         , cboDAGain4, cboDAGain5,cboDAGain6,cboDAGain7};
-
-            int ch = 0;
-            short gainCode = 0;
-            short gain = 0;
-            float fOut = 0;
-
             while (runFlag)
             {
                 GetLastOutputStatus();
@@ -1692,14 +1678,13 @@ namespace LANNOTRA
         }
         private void ReadInitOutput()
         {
-            short ret = -1;
             short ch = 0;
             TextBox[] txtDA = { txtDA0, txtDA1, txtDA2, txtDA3, txtDA4, txtDA5, txtDA6, txtDA7 };
             float aoValue = 0;
             ComboBox[] cboDAGain = { cboDAGain0, cboDAGain1, cboDAGain2, cboDAGain3 
                                          , cboDAGain4, cboDAGain5,cboDAGain6,cboDAGain7};
 
-            short gain = 0, ChipData = 0, outputStatus = 0;
+            short gain = 0, ChipData = 0;
             for (ch = 0; ch < gIO.module.aoCh; ch++)
             {
                 pac_i8028UNet.pac8028U.ReadAOHex(slotIndex, ch, ref gain, ref ChipData);
@@ -1718,7 +1703,6 @@ namespace LANNOTRA
         private void ReadBack()
         {
             //-------------------- Main Loop ---------------
-            short ret = -1;
             short ch = 0;
             float aoValue = 0;
 
@@ -2083,11 +2067,8 @@ namespace LANNOTRA
             byte b1 = 0;
             byte b2 = 0;
             byte b3 = 0;
-            byte b4 = 0;
             ListBox[] boxs = { listBox1, listBox2, listBox3, listBox4 };
-            string[] GainCode = { "0~5V", "0~10V", "+/- 5V", "+/- 10V", "4~20mA", "0~20mA" };
             int gain;
-            short AOValue;
             int ch;
             int block;
 
@@ -2134,7 +2115,6 @@ namespace LANNOTRA
 
             lstB0.Items.Add("Write AO");
             gain = 0;
-            AOValue = 0;
             ch = 0;
             for (i = 10; i < 10 + 8 * 3; i += 3)
             {
