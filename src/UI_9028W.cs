@@ -2125,7 +2125,7 @@ namespace LANNOTRA
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 2, ref b0);
                 b2 = b0;
                 lstB0.Items.Add(String.Format("CH{0} Gain {1}, ChipData {2:X4}",
-                    ch, gain, (((short)(b1 << 8) | b2) & 0xffff)));
+                    ch, gain, ((b1 << 8) | b2)));
                 ch++;
             }
             ch = 0;
@@ -2133,13 +2133,13 @@ namespace LANNOTRA
             for (i = 40; i < 40 + 8 * 3; i += 3)
             {
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i, ref b0);
-                gain = (int)b0;
+                gain = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 1, ref b0);
                 b1 = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 2, ref b0);
                 b2 = b0;
                 lstB0.Items.Add(String.Format("CH{0} Gain {1}, ChipData {2:X4}",
-                    ch, gain, (((short)(b1 << 8) | b2) & 0xffff)));
+                    ch, gain, ((b1 << 8) | b2)));
                 ch++;
             }
             //Safe Value
@@ -2148,13 +2148,13 @@ namespace LANNOTRA
             for (i = 70; i < 70 + 8 * 3; i += 3)
             {
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i, ref b0);
-                gain = (int)b0;
+                gain = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 1, ref b0);
                 b1 = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 2, ref b0);
                 b2 = b0;
                 lstB0.Items.Add(String.Format("CH{0} Gain {1}, ChipData {2:X4}",
-                    ch, gain, (((short)(b1 << 8) | b2) & 0xffff)));
+                    ch, gain, ((b1 << 8) | b2)));
                 ch++;
             }
             ch = 0;
@@ -2162,13 +2162,13 @@ namespace LANNOTRA
             for (i = 100; i < 100 + 8 * 3; i += 3)
             {
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i, ref b0);
-                gain = (int)b0;
+                gain = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 1, ref b0);
                 b1 = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 2, ref b0);
                 b2 = b0;
                 lstB0.Items.Add(String.Format("CH{0} Gain {1}, ChipData {2:X4}",
-                    ch, gain, (((short)(b1 << 8) | b2) & 0xffff)));
+                    ch, gain, ((b1 << 8) | b2)));
                 ch++;
             }
 
@@ -2177,13 +2177,13 @@ namespace LANNOTRA
             for (i = 130; i < 130 + 8 * 3; i += 3)
             {
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i, ref b0);
-                gain = (int)b0;
+                gain = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 1, ref b0);
                 b1 = b0;
                 pac_i8028UNet.pac8028U.FRAM_ReadByte(slotIndex, 0, i + 2, ref b0);
                 b2 = b0;
                 lstB0.Items.Add(String.Format("CH{0} Gain {1}, ChipData {2:X4}",
-                    ch, gain, (((short)(b1 << 8) | b2) & 0xffff)));
+                    ch, gain, ((b1 << 8) | b2)));
                 ch++;
             }
 
