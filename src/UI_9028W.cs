@@ -1567,10 +1567,10 @@ namespace LANNOTRA
             Label[] lbOV = { lbOV0, lbOV1, lbOV2, lbOV3, lbOC0, lbOC1, lbOC2, lbOC3 };
             Label[] lbGain = { lbGain0, lbGain1, lbGain2, lbGain3, lbGain4, lbGain5, lbGain6, lbGain7 };
             Label[] lbOffset = { lbOffset0, lbOffset1, lbOffset2, lbOffset3, lbOffset4, lbOffset5, lbOffset6, lbOffset7 };
-            short ret2;
+            short powerOnStatus;
             slotIndex = slot;
             txtSlot.Text = slot.ToString();
-            ret2 = 0;
+            powerOnStatus = 0;
 
             ret = pac_i8028UNet.pac8028U.Init(slot);
             if (ret == 0)
@@ -1599,8 +1599,8 @@ namespace LANNOTRA
 
                     lbFirm.Text = version.ToString("X");
 
-                    pac_i8028UNet.pac8028U.GetPowerOnEnableStatus(slotIndex, ref ret2);
-                    switch (ret2)
+                    pac_i8028UNet.pac8028U.GetPowerOnEnableStatus(slotIndex, ref powerOnStatus);
+                    switch (powerOnStatus)
                     {
                         case 0:
                             cboPowerOn.SelectedIndex = 0;
@@ -1711,7 +1711,7 @@ namespace LANNOTRA
             ComboBox[] cboDAGain = { cboDAGain0, cboDAGain1, cboDAGain2, cboDAGain3 
                                          , cboDAGain4, cboDAGain5,cboDAGain6,cboDAGain7};
             short gain = 0, ChipData = 0;
-            short outputStatus = 0;
+            short wdtTimeout = 0;
             if (ckHostOK.Checked)
             {
                 pac_i8028UNet.pac8028U.RefreshWDT(slotIndex);
@@ -1720,8 +1720,8 @@ namespace LANNOTRA
             {
                 PACNET.Sys.WDT.RefreshWatchDog(1);
             }
-            outputStatus = pac_i8028UNet.pac8028U.IsWDTTimeout(slotIndex);
-            if (outputStatus != 0)
+            wdtTimeout = pac_i8028UNet.pac8028U.IsWDTTimeout(slotIndex);
+            if (wdtTimeout != 0)
             {
                 if (!wdtUpdated)
                 {
@@ -1871,16 +1871,16 @@ namespace LANNOTRA
         private void LoadWDT()
         {
             short wdtStart = 0;
-            int wdtUpdate = 0;
+            int wdtOverwrite = 0;
             uint wdtCounter = 0;
 
-            pac_i8028UNet.pac8028U.GetModuleWDTConfig(slotIndex, ref wdtStart, ref wdtCounter, ref wdtUpdate);
+            pac_i8028UNet.pac8028U.GetModuleWDTConfig(slotIndex, ref wdtStart, ref wdtCounter, ref wdtOverwrite);
             if (wdtStart == 0)
                 ckEnWDT.Checked = false;
             else
                 ckEnWDT.Checked = true;
 
-            if (wdtUpdate == 0)
+            if (wdtOverwrite == 0)
                 ckOverWrite.Checked = false;
             else
                 ckOverWrite.Checked = true;
@@ -2020,12 +2020,12 @@ namespace LANNOTRA
 
         private void frmI9028W_Load(object sender, System.EventArgs e)
         {
-            short ret2 = 0;
+            short version = 0;
 
             Initfrm28W(slotIndex);
 
-            pac_i8028UNet.pac8028U.FirmwareVersion(slotIndex, ref ret2);
-            lbFirm.Text = ret2.ToString("X");
+            pac_i8028UNet.pac8028U.FirmwareVersion(slotIndex, ref version);
+            lbFirm.Text = version.ToString("X");
             lbVer.Text = pac_i8028UNet.pac8028U.LibVersion().ToString("X");
 
             //just to set gain code display to [3]+/-10V , if slot has bee setup by hsp
