@@ -102,7 +102,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job1_ExecuteOpensTheDialogForTheSlot()
+        public void ExecuteOpensTheDialogForTheSlot()
         {
             short firmware = 0;
             pac8028U.FirmwareVersion(1, ref firmware);
@@ -131,7 +131,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job1_ADialogThatFailsToLoadIsReported()
+        public void ADialogThatFailsToLoadIsReported()
         {
             // nine channels overrun the form's eight
             string output = ConsoleOf(() => new LANNOTRA.I9028W().Execute(Slot(1, 9), false));
@@ -141,7 +141,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job2_SelectGainShowsEachChannelsCalibrationForTheRange()
+        public void SelectGainShowsEachChannelsCalibrationForTheRange()
         {
             using (frmI9028W form = Open(1))
             {
@@ -161,7 +161,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job3_WriteAOReadsBackAndTheTitleShowsTheOutputStatus()
+        public void WriteAOReadsBackAndTheTitleShowsTheOutputStatus()
         {
             using (frmI9028W form = Open(2))
             {
@@ -190,7 +190,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job4_SetPowerOnValueReadsBackUnderReadPowerOnValue()
+        public void SetPowerOnValueReadsBackUnderReadPowerOnValue()
         {
             using (frmI9028W form = Open(3))
             {
@@ -215,7 +215,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job5_SetSafeValueReadsBackUnderReadSafeValue()
+        public void SetSafeValueReadsBackUnderReadSafeValue()
         {
             using (frmI9028W form = Open(4))
             {
@@ -236,7 +236,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job6_ThePowerOnTypeIsStoredAndShownOnReopening()
+        public void ThePowerOnTypeIsStoredAndShownOnReopening()
         {
             foreach (int type in new[] { 1, 0 })
             {
@@ -268,7 +268,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job7_AModuleWDTTimeoutTurnsTheOutputsToTheirSafeValues()
+        public void AModuleWDTTimeoutTurnsTheOutputsToTheirSafeValues()
         {
             using (frmI9028W form = TimedOut(6, false))
             {
@@ -294,7 +294,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job7_AfterATimeoutWithOverwriteAWriteGoesThrough()
+        public void AfterATimeoutWithOverwriteAWriteGoesThrough()
         {
             using (frmI9028W form = TimedOut(7, true))
             {
@@ -308,7 +308,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job7_AutoRefreshKeepsTheModuleWDTFromTimingOut()
+        public void AutoRefreshKeepsTheModuleWDTFromTimingOut()
         {
             using (frmI9028W form = Open(0))
             {
@@ -331,7 +331,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job8_EnableAndDisableOSWDT()
+        public void EnableAndDisableOSWDT()
         {
             using (frmI9028W form = Open(1))
             {
@@ -350,7 +350,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job9_LoadFRAMListsWhatWasWritten()
+        public void LoadFRAMListsWhatWasWritten()
         {
             Utility.Debug = true;
             try
@@ -381,7 +381,7 @@ namespace I9028W.Tests
         }
 
         [Fact]
-        public void Job10_ExitClosesTheDialogAndStopsTheMonitorLoop()
+        public void ExitClosesTheDialogAndStopsTheMonitorLoop()
         {
             frmI9028W form = Open(1);
             FieldInfo runFlag = typeof(frmI9028W).GetField("runFlag", BindingFlags.Instance | BindingFlags.NonPublic);
